@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Gas;
+
+public class GasApplicationContractsModule : AbpModule;
